@@ -14,6 +14,12 @@ namespace MobileDeviceLibraryLib {
         public virtual extern System.Array ReadMessages([InAttribute()] bool fReadAll);
     }
 
+    [ComImportAttribute()]
+    [GuidAttribute("C1501A64-4819-49CA-9A3A-BFB1AFEF0542")]
+    [CoClassAttribute(typeof(MobileSMSClass))]
+    public interface MobileSMS : IMobileSMS {
+    }
+
     [GuidAttribute("D956942C-A511-4A1C-B87F-83DF1EA37EA1")]
     [StructLayoutAttribute(LayoutKind.Sequential, Pack=8)]
     public struct SMSMESSAGE {
@@ -120,6 +126,33 @@ namespace MobileDeviceLibraryLib {
         
         public uint dwHighDateTime;
     }
+
+    [StructLayoutAttribute(LayoutKind.Sequential, Pack=8)]
+    public struct tagSTATSTG {
+        
+        [MarshalAs(UnmanagedType.LPWStr)]
+        public string pwcsName;
+        
+        public uint type;
+        
+        public _ULARGE_INTEGER cbSize;
+        
+        public _FILETIME mtime;
+        
+        public _FILETIME ctime;
+        
+        public _FILETIME atime;
+        
+        public uint grfMode;
+        
+        public uint grfLocksSupported;
+        
+        public Guid clsid;
+        
+        public uint grfStateBits;
+        
+        public uint reserved;
+    }
     
     [ComImportAttribute()]
     [TypeLibTypeAttribute(TypeLibTypeFlags.FDispatchable)]
@@ -138,6 +171,19 @@ namespace MobileDeviceLibraryLib {
 
     [ComVisible(false)]
     public delegate void _IMDMDeviceEnumEvents_OnDeviceDetailsChangedEventHandler([InAttribute()] uint Index, [InAttribute()] ConnectionProperty propertyIdsChanged, [InAttribute()] ref CONNECTIONINFO pciConn);
+    
+    [ComVisible(false)]
+    public delegate void _IMDMDeviceEnumEvents_OnDeviceDetailsAvailableEventHandler([InAttribute()] uint Index, [InAttribute()] ConnectionProperty propertyId, [InAttribute()] [MarshalAs(UnmanagedType.BStr)] string propertyValue);
+    
+    [ComEventInterfaceAttribute(typeof(_IMDMDeviceEnumEvents), typeof(_IMDMDeviceEnumEvents_EventProvider))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _IMDMDeviceEnumEvents_Event {
+        
+        event _IMDMDeviceEnumEvents_OnDeviceDetailsAvailableEventHandler OnDeviceDetailsAvailable;
+        
+        event _IMDMDeviceEnumEvents_OnDeviceDetailsChangedEventHandler OnDeviceDetailsChanged;
+    }
     
     [ComImportAttribute()]
     [TypeLibTypeAttribute(TypeLibTypeFlags.FDispatchable)]
@@ -177,6 +223,38 @@ namespace MobileDeviceLibraryLib {
     
     [ComVisible(false)]
     public delegate void _IMobileDeviceEvents_OnSyncStateChangedEventHandler([InAttribute()] SyncState state, [InAttribute()] int curItem, [InAttribute()] int totalItems);
+    
+    [ComVisible(false)]
+    public delegate void _IMobileDeviceEvents_OnStartingATSyncEventHandler([InAttribute()] [MarshalAs(UnmanagedType.BStr)] string bstrSerial, [InAttribute()] [MarshalAs(UnmanagedType.BStr)] string bstrManufacturer, [InAttribute()] [MarshalAs(UnmanagedType.BStr)] string bstrModel);
+    
+    [ComEventInterfaceAttribute(typeof(_IMobileDeviceEvents), typeof(_IMobileDeviceEvents_EventProvider))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _IMobileDeviceEvents_Event {
+        
+        event _IMobileDeviceEvents_OnSyncStateChangedEventHandler OnSyncStateChanged;
+        
+        event _IMobileDeviceEvents_OnFileOperationStateChangedEventHandler OnFileOperationStateChanged;
+        
+        event _IMobileDeviceEvents_OnChangesToDeviceComputedEventHandler OnChangesToDeviceComputed;
+        
+        event _IMobileDeviceEvents_OnChangesToStoreComputedEventHandler OnChangesToStoreComputed;
+        
+        event _IMobileDeviceEvents_OnStartingATSyncEventHandler OnStartingATSync;
+    }
+    
+    [ComImportAttribute()]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDispatchable)]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
+    [GuidAttribute("5D910801-4F9A-449E-869B-93DCBEE61898")]
+    public interface _IWindowsMobileDeviceEvents {
+    }
+    
+    [ComEventInterfaceAttribute(typeof(_IWindowsMobileDeviceEvents), typeof(_IWindowsMobileDeviceEvents_EventProvider))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _IWindowsMobileDeviceEvents_Event {
+    }
 
     [StructLayoutAttribute(LayoutKind.Sequential, Pack=8)]
     public struct _LARGE_INTEGER {

@@ -763,6 +763,121 @@ namespace MobileDeviceLibraryLib
 	                GC.SuppressFinalize(this);
 	            }
 			}
+			internal sealed partial class _IWindowsMobileDeviceEvents_EventProvider
+			{
+				/// <summary>
+				/// Called by Dispose. Under the same lock as add and remove, it unadvises every sink
+				/// still in the list and releases the connection point; like a finalizer it lets no
+				/// exception out, so Dispose always completes.
+				/// </summary>
+				public void Finalize()
+				{
+					Monitor.Enter(this);
+					try
+					{
+						if (m_ConnectionPoint != null)
+						{
+							foreach (_IWindowsMobileDeviceEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+							{
+								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+							}
+							Marshal.ReleaseComObject(m_ConnectionPoint);
+						}
+					}
+					catch (Exception)
+					{
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
+				}
+			}
+			internal sealed partial class _IMDMDeviceEnumEvents_EventProvider
+			{
+				event _IMDMDeviceEnumEvents_OnDeviceDetailsAvailableEventHandler _IMDMDeviceEnumEvents_Event.OnDeviceDetailsAvailable
+				{
+					add { add_OnDeviceDetailsAvailable(value); }
+					remove { remove_OnDeviceDetailsAvailable(value); }
+				}
+				event _IMDMDeviceEnumEvents_OnDeviceDetailsChangedEventHandler _IMDMDeviceEnumEvents_Event.OnDeviceDetailsChanged
+				{
+					add { add_OnDeviceDetailsChanged(value); }
+					remove { remove_OnDeviceDetailsChanged(value); }
+				}
+				public void Finalize()
+				{
+					Monitor.Enter(this);
+					try
+					{
+						if (m_ConnectionPoint != null)
+						{
+							foreach (_IMDMDeviceEnumEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+							{
+								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+							}
+							Marshal.ReleaseComObject(m_ConnectionPoint);
+						}
+					}
+					catch (Exception)
+					{
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
+				}
+			}
+			internal sealed partial class _IMobileDeviceEvents_EventProvider
+			{
+				event _IMobileDeviceEvents_OnSyncStateChangedEventHandler _IMobileDeviceEvents_Event.OnSyncStateChanged
+				{
+					add { add_OnSyncStateChanged(value); }
+					remove { remove_OnSyncStateChanged(value); }
+				}
+				event _IMobileDeviceEvents_OnFileOperationStateChangedEventHandler _IMobileDeviceEvents_Event.OnFileOperationStateChanged
+				{
+					add { add_OnFileOperationStateChanged(value); }
+					remove { remove_OnFileOperationStateChanged(value); }
+				}
+				event _IMobileDeviceEvents_OnChangesToDeviceComputedEventHandler _IMobileDeviceEvents_Event.OnChangesToDeviceComputed
+				{
+					add { add_OnChangesToDeviceComputed(value); }
+					remove { remove_OnChangesToDeviceComputed(value); }
+				}
+				event _IMobileDeviceEvents_OnChangesToStoreComputedEventHandler _IMobileDeviceEvents_Event.OnChangesToStoreComputed
+				{
+					add { add_OnChangesToStoreComputed(value); }
+					remove { remove_OnChangesToStoreComputed(value); }
+				}
+				event _IMobileDeviceEvents_OnStartingATSyncEventHandler _IMobileDeviceEvents_Event.OnStartingATSync
+				{
+					add { add_OnStartingATSync(value); }
+					remove { remove_OnStartingATSync(value); }
+				}
+				public void Finalize()
+				{
+					Monitor.Enter(this);
+					try
+					{
+						if (m_ConnectionPoint != null)
+						{
+							foreach (_IMobileDeviceEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+							{
+								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+							}
+							Marshal.ReleaseComObject(m_ConnectionPoint);
+						}
+					}
+					catch (Exception)
+					{
+					}
+					finally
+					{
+						Monitor.Exit(this);
+					}
+				}
+			}
 	
 	        /// <summary>
 	        /// Bit flags, which can be combined. MDM_BTS_ALL is int.MaxValue, so every flag bit

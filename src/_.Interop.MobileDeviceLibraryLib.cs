@@ -53,6 +53,12 @@ namespace MobileDeviceLibraryLib {
         void SetTrustedMode([System.Runtime.InteropServices.In()] bool fHomeComputer);
     }
     
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("B3128376-B826-4292-8297-E0CE68298504")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(MobileDeviceLibraryLib.MobileDeviceClass))]
+    public interface MobileDevice : MobileDeviceLibraryLib.IMobileDevice, MobileDeviceLibraryLib._IMobileDeviceEvents_Event {
+    }
+    
     /// <summary>
     /// This is a coclass wrapper, and creating it activates the COM class registered under this
     /// GUID. If the component is not registered, construction throws COMException.
@@ -90,6 +96,12 @@ namespace MobileDeviceLibraryLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(6)]
         public virtual extern void GetChangesToStore(out uint addCount, out uint modifyCount, out uint deleteCount, out uint failedCount);
+    }
+    
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("C3CBBDBF-1E32-4503-84FE-1D06D097A7CA")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(MobileDeviceLibraryLib.MobileContactsClass))]
+    public interface MobileContacts : MobileDeviceLibraryLib.IMobileContacts {
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -251,6 +263,16 @@ namespace MobileDeviceLibraryLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(9)]
         public virtual extern void SetTrustedMode([System.Runtime.InteropServices.In()] bool fHomeComputer);
+        
+        public virtual extern event MobileDeviceLibraryLib._IMobileDeviceEvents_OnSyncStateChangedEventHandler OnSyncStateChanged;
+        
+        public virtual extern event MobileDeviceLibraryLib._IMobileDeviceEvents_OnFileOperationStateChangedEventHandler OnFileOperationStateChanged;
+        
+        public virtual extern event MobileDeviceLibraryLib._IMobileDeviceEvents_OnChangesToDeviceComputedEventHandler OnChangesToDeviceComputed;
+        
+        public virtual extern event MobileDeviceLibraryLib._IMobileDeviceEvents_OnChangesToStoreComputedEventHandler OnChangesToStoreComputed;
+        
+        public virtual extern event MobileDeviceLibraryLib._IMobileDeviceEvents_OnStartingATSyncEventHandler OnStartingATSync;
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -305,6 +327,12 @@ namespace MobileDeviceLibraryLib {
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("1C7DC544-98C8-4631-973F-79798648AC02")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(MobileDeviceLibraryLib.MobileDeviceManagerClass))]
+    public interface MobileDeviceManager : MobileDeviceLibraryLib.IMobileDeviceManager, MobileDeviceLibraryLib._IMDMDeviceEnumEvents_Event {
+    }
+    
+    [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     [System.Runtime.InteropServices.GuidAttribute("DF894269-87F9-4243-89F0-D63090D7BF97")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -353,5 +381,9 @@ namespace MobileDeviceLibraryLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(9)]
         public virtual extern bool CanDeleteDeviceFiles([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrDeviceId);
+        
+        public virtual extern event MobileDeviceLibraryLib._IMDMDeviceEnumEvents_OnDeviceDetailsAvailableEventHandler OnDeviceDetailsAvailable;
+        
+        public virtual extern event MobileDeviceLibraryLib._IMDMDeviceEnumEvents_OnDeviceDetailsChangedEventHandler OnDeviceDetailsChanged;
     }
 }
