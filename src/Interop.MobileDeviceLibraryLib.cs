@@ -28,31 +28,11 @@ namespace MobileDeviceLibraryLib
 				/// </summary>
 				private void Init()
 				{
-					System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
-					Guid tmp = new Guid(new byte[]
-					{
-						1,
-						8,
-						145,
-						93,
-						154,
-						79,
-						158,
-						68,
-						134,
-						155,
-						147,
-						220,
-						190,
-						230,
-						24,
-						152
-					});
-					// FindConnectionPoint looks up the source for this event interface by the
-					// identifier built just above. If the container has no such source it reports
+					Guid eventInterfaceId = typeof(_IWindowsMobileDeviceEvents).GUID;
+					// FindConnectionPoint looks up the source for this event interface by its
+					// interface identifier. If the container has no such source it reports
 					// failure through the interop call, and m_ConnectionPoint stays null.
-					m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-					m_ConnectionPoint = pCP;
+					m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out m_ConnectionPoint);
 					// The list starts empty on each Init, because a released connection point
 					// never keeps sinks from the earlier round.
 					m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -128,28 +108,8 @@ namespace MobileDeviceLibraryLib
 				private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 				private void Init()
 				{
-					System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
-					Guid tmp = new Guid(new byte[]
-					{
-						245,
-						32,
-						78,
-						236,
-						130,
-						139,
-						71,
-						65,
-						135,
-						245,
-						157,
-						13,
-						225,
-						198,
-						245,
-						33
-					});
-					m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-					m_ConnectionPoint = pCP;
+					Guid eventInterfaceId = typeof(_IMDMDeviceEnumEvents).GUID;
+					m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out m_ConnectionPoint);
 					m_aEventSinkHelpers = new System.Collections.ArrayList();
 				}
 				public void add_OnDeviceDetailsAvailable(_IMDMDeviceEnumEvents_OnDeviceDetailsAvailableEventHandler handler)
@@ -412,28 +372,8 @@ namespace MobileDeviceLibraryLib
 				private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 				private void Init()
 				{
-					System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
-					Guid tmp = new Guid(new byte[]
-					{
-						229,
-						190,
-						139,
-						160,
-						86,
-						227,
-						73,
-						67,
-						168,
-						111,
-						210,
-						176,
-						11,
-						34,
-						11,
-						15
-					});
-					m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-					m_ConnectionPoint = pCP;
+					Guid eventInterfaceId = typeof(_IMobileDeviceEvents).GUID;
+					m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out m_ConnectionPoint);
 					m_aEventSinkHelpers = new System.Collections.ArrayList();
 				}
 				public void add_OnSyncStateChanged(_IMobileDeviceEvents_OnSyncStateChangedEventHandler handler)
