@@ -122,7 +122,7 @@ namespace MobileDeviceLibraryLib
 						// The connection point is looked up only when none is held, which is on
 						// the first add and again after the last sink was removed and the
 						// connection point released.
-						if (((m_ConnectionPoint == null) ? 1 : 0) != 0)
+						if (m_ConnectionPoint == null)
 						{
 							Init();
 						}
@@ -163,7 +163,7 @@ namespace MobileDeviceLibraryLib
 									// so a sink created for another event is never removed here;
 									// Equals matches delegates by target and method, so an equal
 									// handler added twice needs two removals.
-									if (((sinkHelper.m_OnDeviceDetailsAvailableDelegate == null ? 1 : 0) == 0) && ((sinkHelper.m_OnDeviceDetailsAvailableDelegate.Equals(handler) ? 1 : 0) != 0))
+									if (sinkHelper.m_OnDeviceDetailsAvailableDelegate != null && sinkHelper.m_OnDeviceDetailsAvailableDelegate.Equals(handler))
 									{
 										// The sink leaves the list before Unadvise, so even if
 										// Unadvise throws, the list no longer refers to a sink
@@ -208,7 +208,7 @@ namespace MobileDeviceLibraryLib
 					Monitor.Enter(this);
 					try
 					{
-						if (((m_ConnectionPoint == null) ? 1 : 0) != 0)
+						if (m_ConnectionPoint == null)
 						{
 							Init();
 						}
@@ -239,7 +239,7 @@ namespace MobileDeviceLibraryLib
 								do
 								{
 									_IMDMDeviceEnumEvents_SinkHelper sinkHelper = (_IMDMDeviceEnumEvents_SinkHelper)m_aEventSinkHelpers[tmpIndex];
-									if (((sinkHelper.m_OnDeviceDetailsChangedDelegate == null ? 1 : 0) == 0) && ((sinkHelper.m_OnDeviceDetailsChangedDelegate.Equals(handler) ? 1 : 0) != 0))
+									if (sinkHelper.m_OnDeviceDetailsChangedDelegate != null && sinkHelper.m_OnDeviceDetailsChangedDelegate.Equals(handler))
 									{
 										m_aEventSinkHelpers.RemoveAt(tmpIndex);
 										m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -381,7 +381,7 @@ namespace MobileDeviceLibraryLib
 					Monitor.Enter(this);
 					try
 					{
-						if (((m_ConnectionPoint == null) ? 1 : 0) != 0)
+						if (m_ConnectionPoint == null)
 						{
 							Init();
 						}
@@ -414,7 +414,7 @@ namespace MobileDeviceLibraryLib
 								do
 								{
 									_IMobileDeviceEvents_SinkHelper sinkHelper = (_IMobileDeviceEvents_SinkHelper)m_aEventSinkHelpers[tmpIndex];
-									if (((sinkHelper.m_OnSyncStateChangedDelegate == null ? 1 : 0) == 0) && ((sinkHelper.m_OnSyncStateChangedDelegate.Equals(handler) ? 1 : 0) != 0))
+									if (sinkHelper.m_OnSyncStateChangedDelegate != null && sinkHelper.m_OnSyncStateChangedDelegate.Equals(handler))
 									{
 										m_aEventSinkHelpers.RemoveAt(tmpIndex);
 										m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -446,7 +446,7 @@ namespace MobileDeviceLibraryLib
 					Monitor.Enter(this);
 					try
 					{
-						if (((m_ConnectionPoint == null) ? 1 : 0) != 0)
+						if (m_ConnectionPoint == null)
 						{
 							Init();
 						}
@@ -477,7 +477,7 @@ namespace MobileDeviceLibraryLib
 								do
 								{
 									_IMobileDeviceEvents_SinkHelper sinkHelper = (_IMobileDeviceEvents_SinkHelper)m_aEventSinkHelpers[tmpIndex];
-									if (((sinkHelper.m_OnFileOperationStateChangedDelegate == null ? 1 : 0) == 0) && ((sinkHelper.m_OnFileOperationStateChangedDelegate.Equals(handler) ? 1 : 0) != 0))
+									if (sinkHelper.m_OnFileOperationStateChangedDelegate != null && sinkHelper.m_OnFileOperationStateChangedDelegate.Equals(handler))
 									{
 										m_aEventSinkHelpers.RemoveAt(tmpIndex);
 										m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -509,7 +509,7 @@ namespace MobileDeviceLibraryLib
 					Monitor.Enter(this);
 					try
 					{
-						if (((m_ConnectionPoint == null) ? 1 : 0) != 0)
+						if (m_ConnectionPoint == null)
 						{
 							Init();
 						}
@@ -540,7 +540,7 @@ namespace MobileDeviceLibraryLib
 								do
 								{
 									_IMobileDeviceEvents_SinkHelper sinkHelper = (_IMobileDeviceEvents_SinkHelper)m_aEventSinkHelpers[tmpIndex];
-									if (((sinkHelper.m_OnChangesToDeviceComputedDelegate == null ? 1 : 0) == 0) && ((sinkHelper.m_OnChangesToDeviceComputedDelegate.Equals(handler) ? 1 : 0) != 0))
+									if (sinkHelper.m_OnChangesToDeviceComputedDelegate != null && sinkHelper.m_OnChangesToDeviceComputedDelegate.Equals(handler))
 									{
 										m_aEventSinkHelpers.RemoveAt(tmpIndex);
 										m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -572,7 +572,7 @@ namespace MobileDeviceLibraryLib
 					Monitor.Enter(this);
 					try
 					{
-						if (((m_ConnectionPoint == null) ? 1 : 0) != 0)
+						if (m_ConnectionPoint == null)
 						{
 							Init();
 						}
@@ -603,7 +603,7 @@ namespace MobileDeviceLibraryLib
 								do
 								{
 									_IMobileDeviceEvents_SinkHelper sinkHelper = (_IMobileDeviceEvents_SinkHelper)m_aEventSinkHelpers[tmpIndex];
-									if (((sinkHelper.m_OnChangesToStoreComputedDelegate == null ? 1 : 0) == 0) && ((sinkHelper.m_OnChangesToStoreComputedDelegate.Equals(handler) ? 1 : 0) != 0))
+									if (sinkHelper.m_OnChangesToStoreComputedDelegate != null && sinkHelper.m_OnChangesToStoreComputedDelegate.Equals(handler))
 									{
 										m_aEventSinkHelpers.RemoveAt(tmpIndex);
 										m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -635,7 +635,7 @@ namespace MobileDeviceLibraryLib
 					Monitor.Enter(this);
 					try
 					{
-						if (((m_ConnectionPoint == null) ? 1 : 0) != 0)
+						if (m_ConnectionPoint == null)
 						{
 							Init();
 						}
@@ -666,7 +666,7 @@ namespace MobileDeviceLibraryLib
 								do
 								{
 									_IMobileDeviceEvents_SinkHelper sinkHelper = (_IMobileDeviceEvents_SinkHelper)m_aEventSinkHelpers[tmpIndex];
-									if (((sinkHelper.m_OnStartingATSyncDelegate == null ? 1 : 0) == 0) && ((sinkHelper.m_OnStartingATSyncDelegate.Equals(handler) ? 1 : 0) != 0))
+									if (sinkHelper.m_OnStartingATSyncDelegate != null && sinkHelper.m_OnStartingATSyncDelegate.Equals(handler))
 									{
 										m_aEventSinkHelpers.RemoveAt(tmpIndex);
 										m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
