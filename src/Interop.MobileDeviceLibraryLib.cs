@@ -978,7 +978,7 @@ namespace MobileDeviceLibraryLib
 	        /// </summary>
 	        [ComImport]
 	        [Guid("C3CBBDBF-1E32-4503-84FE-1D06D097A7CA")]
-	        [TypeLibType((short)4288)]
+	        [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	        public interface IMobileContacts
 	        {
 	            /// <summary>
