@@ -60,14 +60,14 @@ namespace MobileDeviceLibraryLib
 				public _IMDMDeviceEnumEvents_OnDeviceDetailsAvailableEventHandler m_OnDeviceDetailsAvailableDelegate;
 				public _IMDMDeviceEnumEvents_OnDeviceDetailsChangedEventHandler m_OnDeviceDetailsChangedDelegate;
 				public int m_dwCookie;
-				public void OnDeviceDetailsAvailable(uint uiClientCookie, ConnectionProperty eChangedProperty, string bstrDeviceId)
+				public void OnDeviceDetailsAvailable(uint uiIndex, ConnectionProperty eProperty, string bstrPropertyValue)
 				{
 					// A sink that was advised for another event, or that has just been advised,
 					// has a null delegate here, so the callback is ignored rather than throwing
 					// back into the COM caller.
 					if (m_OnDeviceDetailsAvailableDelegate != null)
 					{
-						m_OnDeviceDetailsAvailableDelegate(uiClientCookie, eChangedProperty, bstrDeviceId);
+						m_OnDeviceDetailsAvailableDelegate(uiIndex, eProperty, bstrPropertyValue);
 						return;
 					}
 					else
@@ -75,13 +75,13 @@ namespace MobileDeviceLibraryLib
 						return;
 					}
 				}
-				public void OnDeviceDetailsChanged(uint uiClientCookie, ConnectionProperty eChangedProperty, ref CONNECTIONINFO pInfo)
+				public void OnDeviceDetailsChanged(uint uiIndex, ConnectionProperty eChangedProperty, ref CONNECTIONINFO pInfo)
 				{
 					if (m_OnDeviceDetailsChangedDelegate != null)
 					{
 						// pInfo is passed on by ref, so a handler that changes it changes the
 						// struct the caller marshals back.
-						m_OnDeviceDetailsChangedDelegate(uiClientCookie, eChangedProperty, ref pInfo);
+						m_OnDeviceDetailsChangedDelegate(uiIndex, eChangedProperty, ref pInfo);
 						return;
 					}
 					else
@@ -286,11 +286,11 @@ namespace MobileDeviceLibraryLib
 				public _IMobileDeviceEvents_OnChangesToStoreComputedEventHandler m_OnChangesToStoreComputedDelegate;
 				public _IMobileDeviceEvents_OnStartingATSyncEventHandler m_OnStartingATSyncDelegate;
 				public int m_dwCookie;
-				public void OnSyncStateChanged(SyncState ssSyncState, int iProgress, int iSubtaskID)
+				public void OnSyncStateChanged(SyncState ssSyncState, int iCurItem, int iTotalItems)
 				{
 					if (m_OnSyncStateChangedDelegate != null)
 					{
-						m_OnSyncStateChangedDelegate(ssSyncState, iProgress, iSubtaskID);
+						m_OnSyncStateChangedDelegate(ssSyncState, iCurItem, iTotalItems);
 						return;
 					}
 					else
@@ -315,14 +315,14 @@ namespace MobileDeviceLibraryLib
 					}
 				}
 				/// <summary>
-				/// bRetriableFailure is forwarded together with the four counts and is not
+				/// bSlowSync is forwarded together with the four counts and is not
 				/// interpreted here.
 				/// </summary>
-				public void OnChangesToDeviceComputed(uint uiAddCount, uint uiModifyCount, uint uiDeleteCount, uint uiFailedCount, bool bRetriableFailure)
+				public void OnChangesToDeviceComputed(uint uiAddCount, uint uiModifyCount, uint uiDeleteCount, uint uiEstimateTotalItemCount, bool bSlowSync)
 				{
 					if (m_OnChangesToDeviceComputedDelegate != null)
 					{
-						m_OnChangesToDeviceComputedDelegate(uiAddCount, uiModifyCount, uiDeleteCount, uiFailedCount, bRetriableFailure);
+						m_OnChangesToDeviceComputedDelegate(uiAddCount, uiModifyCount, uiDeleteCount, uiEstimateTotalItemCount, bSlowSync);
 						return;
 					}
 					else
@@ -342,11 +342,11 @@ namespace MobileDeviceLibraryLib
 						return;
 					}
 				}
-				public void OnStartingATSync(string bstrDeviceId, string bstrUsername, string bstrUserdata)
+				public void OnStartingATSync(string bstrSerial, string bstrManufacturer, string bstrModel)
 				{
 					if (m_OnStartingATSyncDelegate != null)
 					{
-						m_OnStartingATSyncDelegate(bstrDeviceId, bstrUsername, bstrUserdata);
+						m_OnStartingATSyncDelegate(bstrSerial, bstrManufacturer, bstrModel);
 						return;
 					}
 					else
